@@ -475,7 +475,7 @@ namespace Lormebex.Przezciemiaczkowe
 				{
 					render.Write("Zmiana "+nr.ToString()+".");
 					render.SetMargin();
-					render = list[nr].FillRender(render);
+					render = list[nr - 1].FillRender(render);
 					render.ResetMargin();
 				}
 			}
@@ -562,7 +562,7 @@ namespace Lormebex.Przezciemiaczkowe
 			if(i == 2)
 			{
 				render.Font(Render.DefaultUnderlineFont);
-				render.Write("Stwierdzono_cechy: ");
+				render.Write("Stwierdzono cechy: ");
 				render.Font(Render.DefaultFont);
 				render .Write(GetString(WADA_N_KEY)+". ");
 			}
