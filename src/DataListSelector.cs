@@ -14,7 +14,6 @@ namespace Lormebex
 		public Button Usun;
 		private Control editor;
 		private Type type;
-		private AbstractDataModule data;
 		private DataList list;
 		private AbstractDataModule shown;
 
@@ -41,7 +40,6 @@ namespace Lormebex
 		{
 			this.editor = editor;
 			this.type = type;
-			this.data = data;
 			this.list = list;
 			Fill(0);
 		}
