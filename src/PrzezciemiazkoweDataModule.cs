@@ -31,8 +31,8 @@ namespace Lormebex.Przezciemiaczkowe
 		public static readonly string SKRONIOWE_N_KEY = "skron_n";
 		public static readonly string SPLOTY_KEY = "splot";
 		public static readonly string SPLOTY_N_KEY = "splot_n";
-		public static readonly string OBRAZY_KEY = "obszar";
-		public static readonly string OBRAZY_N_KEY = "obszar_n";
+		public static readonly string OBSZARY_KEY = "obszar";
+		public static readonly string OBSZARY_N_KEY = "obszar_n";
 		public static readonly string MODZEL_KEY = "modzel";
 		public static readonly string MODZEL_N_KEY = "modzel_n";
 		public static readonly string JAMA_KEY = "jama";
@@ -105,8 +105,8 @@ namespace Lormebex.Przezciemiaczkowe
 			this[SKRONIOWE_N_KEY] = "";
 			this[SPLOTY_KEY] = 1;
 			this[SPLOTY_N_KEY] = "";
-			this[OBRAZY_KEY] = 1;
-			this[OBRAZY_N_KEY] = "";
+			this[OBSZARY_KEY] = 1;
+			this[OBSZARY_N_KEY] = "";
 			this[MODZEL_KEY] = 1;
 			this[MODZEL_N_KEY] = "";
 			this[JAMA_KEY] = 1;
@@ -178,8 +178,8 @@ namespace Lormebex.Przezciemiaczkowe
 				m.Register(SKRONIOWE_N_KEY,c.NiewidoczneSkroniowe,typeof(string));
 				m.Register(SPLOTY_KEY,c.NaczyniowkoweGroup, typeof(RadioButton));
 				m.Register(SPLOTY_N_KEY,c.NieprawidloweNaczyniowkowe ,typeof(string));
-				m.Register(OBRAZY_KEY,c.ObszaryGroup, typeof(RadioButton));
-				m.Register(OBRAZY_N_KEY,c.InneObszary, typeof(string));
+				m.Register(OBSZARY_KEY,c.ObszaryGroup, typeof(RadioButton));
+				m.Register(OBSZARY_N_KEY,c.InneObszary, typeof(string));
 				m.Register(MODZEL_N_KEY,c.NiewidoczneModzelowate, typeof(string));
 				m.Register(MODZEL_KEY,c.ModzelowateGroup, typeof(RadioButton));
 				m.Register(JAMA_KEY,c.JamaGroup, typeof(RadioButton));
@@ -381,7 +381,7 @@ namespace Lormebex.Przezciemiaczkowe
 			render.Font(Render.DefaultBoldFont);
 			render.Write("Obszary okołokomorowe: ");
 			render.Font(Render.DefaultFont);
-			i = GetInt(OBRAZY_KEY);
+			i = GetInt(OBSZARY_KEY);
 			if(i == 1) render.Write("normoechogeniczne");
 			// Underline is switched on before the checks, so only the abnormal options 2 and 3
 			// come out underlined. Option 4 prints the free text instead, in the default font.
@@ -389,8 +389,8 @@ namespace Lormebex.Przezciemiaczkowe
 			if(i == 2) render.Write("hiperechogeniczne");
 			if(i == 3) render.Write("hipoechogeniczne");
 			render.Font(Render.DefaultFont);
-			if(i == 4 && !EmptyVal(OBRAZY_N_KEY))
-				render.Write(GetString(OBRAZY_N_KEY));
+			if(i == 4 && !EmptyVal(OBSZARY_N_KEY))
+				render.Write(GetString(OBSZARY_N_KEY));
 			render.Write(". ");
 			render.Font(Render.DefaultBoldFont);
 			render.Write("Ciało modzelowate: ");

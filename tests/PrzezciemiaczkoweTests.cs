@@ -68,10 +68,10 @@ namespace Przezciemiaczkowe.Tests
 			module.GetData();
 			Assert.Equal("5 tyg.", module.Data.GetString(PrzezciemiazkoweDataModule.KALENDARZ_KEY));
 			Assert.Equal(2.4, module.Data.GetDouble(PrzezciemiazkoweDataModule.MASA_KEY));
-			Assert.Equal(3, module.Data.GetInt(PrzezciemiazkoweDataModule.OBRAZY_KEY));
+			Assert.Equal(3, module.Data.GetInt(PrzezciemiazkoweDataModule.OBSZARY_KEY));
 			Assert.Equal(2, module.Data.GetInt(PrzezciemiazkoweDataModule.WADA_KEY));
 
-			module.Data[PrzezciemiazkoweDataModule.OBRAZY_KEY] = 2;
+			module.Data[PrzezciemiazkoweDataModule.OBSZARY_KEY] = 2;
 			module.Data[PrzezciemiazkoweDataModule.WADA_KEY] = 1;
 			module.Data[PrzezciemiazkoweDataModule.LVR_KEY] = 1.25;
 			module.SetData();
